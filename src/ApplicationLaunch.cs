@@ -32,10 +32,7 @@ namespace IXVEVO.App.CSI
             m_logger = logger;
             m_container = container;
             m_options = options;
-            // "BourneUI" passes this check, but only "GUI", "TESTUI" and "SILENT" are registered
-            // as user interfaces in AppStartImpl, so every entry here needs a matching
-            // registration under its upper-invariant name.
-            m_uiOptions = new List<string> { "GUI", "BourneUI", "TestUI", "Silent"};
+            m_uiOptions = new List<string> { "GUI", "TestUI", "Silent"};
         }
 
         /// <summary>
